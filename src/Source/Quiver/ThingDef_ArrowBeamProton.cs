@@ -1,0 +1,9 @@
+using RimWorld;
+using Verse;
+
+namespace Quiver
+{
+    public class ThingDef_ArrowBeamProton : ThingDef
+    {
+    }
+}
