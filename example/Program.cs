@@ -40,12 +40,12 @@ public static class Program
         projectile.Launch(new Pawn { Label = "archer" }, target);
     }
 
-    public static void Main(string[] args)
+    public static void Main()
     {
         var map = new Map();
         var raider = new Pawn { Label = "raider" };
         Thing[] targets = { raider, raider, new Thing { Label = "wall" }, null };
-        foreach (ThingDef def in LoadMod(args.Length > 0 ? args[0] : "src"))
+        foreach (ThingDef def in LoadMod("src"))
         {
             Console.WriteLine($"{def.defName}: {def.GetType().Name}, {def.thingClass.Name}");
             for (int i = 0; i < 8; i++)

@@ -68,6 +68,7 @@ namespace Verse
 
         protected virtual void Impact(Thing hitThing)
         {
+            Map = null;
         }
 
         public void Launch(Thing launcher, Thing hitThing)

@@ -11,11 +11,12 @@ namespace Quiver
 
         protected override void Impact(Thing hitThing)
         {
+            Map map = Map;
             base.Impact(hitThing);
 
             if (Def != null && hitThing != null)
             {
-                bool success = FireUtility.TryStartFireIn(Position, Map, 1f);
+                bool success = FireUtility.TryStartFireIn(Position, map, 1f);
 
                 if (success)
                 {
